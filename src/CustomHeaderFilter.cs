@@ -6,12 +6,10 @@ namespace Node.Core2
     {
         public override SoapFilterResult ProcessMessage(SoapEnvelope envelope)
         {
-            // XmlNode.Name is the qualified name, so a prefixed Download or Submit element does
-            // not match and its headers are cleared.
             if (envelope.Body.FirstChild != null && 
                 envelope.Header != null &&
-                envelope.Body.FirstChild.Name != "Download" &&
-                envelope.Body.FirstChild.Name != "Submit")
+                envelope.Body.FirstChild.LocalName != "Download" &&
+                envelope.Body.FirstChild.LocalName != "Submit")
             {
                 envelope.Header.RemoveAll();
             }

@@ -21,12 +21,12 @@ namespace Node.Core2
         /// </summary>
         public override SoapFilter CreateClientInputFilter(FilterCreationContext context)
         {
-            return new CustomFilter();
+            return new CustomHeaderFilter();
         }
 
         public override SoapFilter CreateClientOutputFilter(FilterCreationContext context)
         {
-            return new CustomFilter();
+            return new CustomHeaderFilter();
         }
 
         public override SoapFilter CreateServiceInputFilter(FilterCreationContext context)

@@ -1,0 +1,4 @@
+namespace Node.Core.Biz.Manageable.Parameters
+{
+    public class ProcParam { }
+}
