@@ -1,0 +1,1 @@
+<%@ WebService Class="Node.Core2.NetworkNode2" %>
